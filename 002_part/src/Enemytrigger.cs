@@ -1,0 +1,61 @@
+/// <summary>
+/// Marks the player as having lost when the object currently touching this trigger is tagged
+/// "Finishline2nd". Start clears the "Loser" preference, the trigger callbacks record the last
+/// collider that entered, and Update checks that collider's tag each frame while inside.
+/// </summary>
+[System.Serializable]
+public class Enemytrigger : UnityEngine.MonoBehaviour
+{
+    public UnityEngine.AudioClip Pickup_sound = null;
+
+    private bool inTrigger = false;
+
+    private UnityEngine.Transform _object = null;
+
+    public Enemytrigger() {
+    }
+
+    public  override void Start()
+    {
+        //Mevcut Score'u sileriz, şimdiki zaman her Start çağrıldığında skoru sıfırlasın.
+        UnityEngine.PlayerPrefs.SetInt("Loser", 0);
+    }
+
+    public  override void Update()
+    {
+        // Exit clears only the flag; the last transform is kept but ignored until something enters
+        // again.
+        if (this.inTrigger && this._object != null)
+        {
+            string a = this._object.tag;
+
+            switch (a)
+            {
+                case "Finishline2nd":
+                UnityEngine.PlayerPrefs.SetInt("Loser", 1);
+                // Eğer ses seçeneği True ise, çarpınca ses çalıyor.
+                if (UnityEngine.PlayerPrefs.GetString("Sound Status") == "True")
+                    this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Pickup_sound, (float)5);
+
+
+                break;
+            }
+        }
+    }
+
+    public  override void OnTriggerEnter(UnityEngine.Collider other)
+    {
+        this.inTrigger = true;
+        this._object = other.transform;
+    }
+
+    public  override void OnTriggerExit(UnityEngine.Collider other)
+    {
+        this.inTrigger = false;
+    }
+
+    public override void Main ()
+    {
+
+    }
+}

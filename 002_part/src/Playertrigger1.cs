@@ -1,0 +1,66 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Playertrigger1 : MonoBehaviour {
+
+	public AudioClip Pickup_sound;
+	public AudioClip crash_sound;
+	public static object  keyPick_bool ;
+	public static object  keyPick_bool2 ;
+	public static object  keyPick_bool1 ;
+	public static object  Bomb_bool ;
+	bool  inTrigger ;
+	Transform  @object ;
+
+
+
+	public void Start ()
+	{
+		PlayerPrefs.SetInt("Colliding",0);
+		PlayerPrefs.SetInt("Winner",0);
+		keyPick_bool = false;
+		keyPick_bool1 = false;
+		keyPick_bool2 = false;
+		Bomb_bool = false;
+
+
+	}
+	
+	public void Update()
+	{
+		if (inTrigger && @object != null) {
+			string  tempVar = @object.tag;
+			if (tempVar == "Destroy") {
+                PlayerPrefs.SetInt("Colliding", 1);
+
+				if (PlayerPrefs.GetString ("Sound Status") == "True")
+					GetComponent<AudioSource>().PlayOneShot(crash_sound, 5);
+
+
+			}
+			else if (tempVar == "bigcoin") {
+			
+				PlayerPrefs.SetInt("Colliding",1);
+				
+			}
+				else if(tempVar == "Finishline"){
+				
+					PlayerPrefs.SetInt("Winner",1);
+					
+				
+			}
+		} 
+	}
+
+
+	public virtual void  OnTriggerEnter ( Collider other  )
+	{
+		inTrigger = true;
+		@object = other.transform;
+	}
+
+	public virtual void  OnTriggerExit ( Collider other  )
+	{
+		inTrigger = false;
+	}
+}

@@ -3,7 +3,6 @@
  * on contact with a collider tagged "Collide_ME".
  */
 using UnityEngine;
-using SuperSplines;
 
 public class CollisionsCript : MonoBehaviour
 {

@@ -15,13 +15,13 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
     public Enemytrigger() {
     }
 
-    public  override void Start()
+    public void Start()
     {
         //Mevcut Score'u sileriz, şimdiki zaman her Start çağrıldığında skoru sıfırlasın.
         UnityEngine.PlayerPrefs.SetInt("Loser", 0);
     }
 
-    public  override void Update()
+    public void Update()
     {
         // Exit clears only the flag; the last transform is kept but ignored until something enters
         // again.
@@ -43,18 +43,18 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
         }
     }
 
-    public  override void OnTriggerEnter(UnityEngine.Collider other)
+    public void OnTriggerEnter(UnityEngine.Collider other)
     {
         this.inTrigger = true;
         this._object = other.transform;
     }
 
-    public  override void OnTriggerExit(UnityEngine.Collider other)
+    public void OnTriggerExit(UnityEngine.Collider other)
     {
         this.inTrigger = false;
     }
 
-    public override void Main ()
+    public void Main ()
     {
 
     }

@@ -19,7 +19,7 @@ public class WayPoint : UnityEngine.MonoBehaviour
 
     //This function is to switch between moving straight to next waypoint and getting a bit closer to next before switching to next waypoint. 
     // Distance is in meters.
-    public  override UnityEngine.Vector3 CalculateTargetPosition(UnityEngine.Vector3 position)
+    public UnityEngine.Vector3 CalculateTargetPosition(UnityEngine.Vector3 position)
     {
         // A vehicle 4 m away gets the next waypoint's position; one 10 m away still gets this
         // one's.
@@ -33,7 +33,7 @@ public class WayPoint : UnityEngine.MonoBehaviour
         }
     }
 
-    public  override void Awake()
+    public void Awake()
     {
         if (!this.next)
         {
@@ -46,7 +46,7 @@ public class WayPoint : UnityEngine.MonoBehaviour
         }
     }
 
-    public  override void OnDrawGizmos()
+    public void OnDrawGizmos()
     {
         // An alpha of 0.01 makes the marker cube almost invisible.
         UnityEngine.Gizmos.color = new UnityEngine.Color((float)1, (float)0, (float)0, 0.01f);
@@ -59,7 +59,7 @@ public class WayPoint : UnityEngine.MonoBehaviour
         }
     }
 
-    public override void Main ()
+    public void Main ()
     {
 
     }

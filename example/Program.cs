@@ -46,13 +46,15 @@ namespace Example {
 					break;
 				case "enter":
 				case "exit":
-					Find (string.Join (" ", a [1..^1])).SendMessage (a [0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", Collider (a [^1]));
-					Host.Frame ();
+				case "hit": {
+					GameObject o = Find (string.Join (" ", a [1..^1]));
+					Collider other = Collider (a [^1]);
+					if (a [0] == "hit")
+						Host.Frame (() => o.SendMessage ("OnCollisionEnter", new Collision { collider = other }));
+					else
+						Host.Frame (() => o.SendMessage (a [0] == "enter" ? "OnTriggerEnter" : "OnTriggerExit", other));
 					break;
-				case "hit":
-					Find (string.Join (" ", a [1..^1])).SendMessage ("OnCollisionEnter", new Collision { collider = Collider (a [^1]) });
-					Host.Frame ();
-					break;
+				}
 				case "flip":
 				case "right":
 					Find (string.Join (" ", a [1..])).transform.up = new Vector3 (0, a [0] == "flip" ? -1 : 1, 0);

@@ -478,8 +478,11 @@ namespace UnityEngine {
 			}
 		}
 
-		/// <summary>One frame of FrameStep seconds, scaled by Time.timeScale.</summary>
-		public static void Frame () {
+		/// <summary>
+		/// One frame of FrameStep seconds, scaled by Time.timeScale. The physics step, where the host
+		/// sends trigger and collision messages, comes after Start and before Update, as in Unity.
+		/// </summary>
+		public static void Frame (Action physics = null) {
 			Time.deltaTime = FrameStep * Time.timeScale;
 			Time.time += Time.deltaTime;
 			List<Component> all = Components ();
@@ -487,6 +490,8 @@ namespace UnityEngine {
 				b.started = true;
 				Send (b, "Start");
 			}
+			if (physics != null)
+				physics ();
 			foreach (Component c in all)
 				Send (c, "Update");
 			foreach (var due in invokes.Where (i => i.Value.Value <= Time.time).ToList ()) {

@@ -71,6 +71,7 @@ public class carcontrolUI : MonoBehaviour {
 		PlayerPrefs.SetInt("Pause", 0);
 		Time.timeScale = 1;
 		collision_bool = false;
+		destroy_bool = false;
 		collision_count = 0;
 		my_time=0;	
 		gameover = false ;

@@ -50,8 +50,9 @@ public class MyTouch : MonoBehaviour {
 						}
 				} else {
 
-			// Throttle returns to zero only when no finger is on the screen.
+			// Throttle and brake return to zero only when no finger is on the screen.
 			target.throttleInput = 0;
+			target.brakeInput = 0;
 				}
 	}
 

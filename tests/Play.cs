@@ -36,6 +36,7 @@ public abstract class Play {
 	protected void StartLevel1 () {
 		Run ("click 200 100", "click 200 300", "click 200 250");
 		Assert.Equal ("Level 1", Scene);
+		Host.Frame ();
 		reports.Clear ();
 	}
 }

@@ -90,7 +90,7 @@ namespace UnityEngine {
 		internal bool started;
 
 		public void Invoke (string methodName, float time) {
-			Host.invokes.Add (new KeyValuePair<MonoBehaviour, KeyValuePair<string, float>> (this, new KeyValuePair<string, float> (methodName, Time.time + time)));
+			Host.invokes.Add ((this, methodName, Time.time + time));
 		}
 	}
 
@@ -417,7 +417,7 @@ namespace UnityEngine {
 		public const float FrameStep = 1f / 60;
 		internal static int scene;
 		internal static int? next;
-		internal static readonly List<KeyValuePair<MonoBehaviour, KeyValuePair<string, float>>> invokes = new List<KeyValuePair<MonoBehaviour, KeyValuePair<string, float>>> ();
+		internal static readonly List<(MonoBehaviour target, string method, float due)> invokes = new List<(MonoBehaviour target, string method, float due)> ();
 		static readonly Dictionary<string, MethodInfo> messages = new Dictionary<string, MethodInfo> ();
 
 		public static bool HasQuit { get; internal set; }
@@ -494,9 +494,9 @@ namespace UnityEngine {
 				physics ();
 			foreach (Component c in all)
 				Send (c, "Update");
-			foreach (var due in invokes.Where (i => i.Value.Value <= Time.time).ToList ()) {
+			foreach (var due in invokes.Where (i => i.due <= Time.time).ToList ()) {
 				invokes.Remove (due);
-				Send (due.Key, due.Value.Key);
+				Send (due.target, due.method);
 			}
 			Drawn.Clear ();
 			foreach (Component c in all)

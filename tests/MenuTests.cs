@@ -20,6 +20,14 @@ public class MenuTests : Play {
 		Assert.Equal ("Menu", Scene);
 	}
 
+	static void AssertMusic (bool on) {
+		Assert.Equal (on ? "True" : "False", PlayerPrefs.GetString ("Music On"));
+		Assert.Equal (on ? 1 : 0, PlayerPrefs.GetInt ("Music"));
+		Assert.Equal (on ? 1 : 0, PlayerPrefs.GetInt ("my_music"));
+		Assert.True (Drew (on ? "Menu 8" : "Menu 9"));
+		Assert.Equal (!on, Host.Find ("MusicOff").activeSelf);
+	}
+
 	[Fact]
 	public void MusicSwitchFlipsAllThreeKeysItsImageAndMusicOffInEveryScene () {
 		Assert.True (Drew ("Menu 9"));
@@ -28,20 +36,12 @@ public class MenuTests : Play {
 		Assert.True (Host.Find ("MusicOff").activeSelf);
 
 		Run ("key Escape", "wait 0.1", "click 1180 620", "wait 0.1");
-		Assert.Equal ("True", PlayerPrefs.GetString ("Music On"));
-		Assert.Equal (1, PlayerPrefs.GetInt ("Music"));
-		Assert.Equal (1, PlayerPrefs.GetInt ("my_music"));
-		Assert.True (Drew ("Menu 8"));
-		Assert.False (Host.Find ("MusicOff").activeSelf);
+		AssertMusic (true);
 		Run ("click 200 100", "wait 0.1");
 		Assert.False (Host.Find ("MusicOff").activeSelf);
 
 		Run ("key Escape", "wait 0.1", "click 1180 620", "wait 0.1");
-		Assert.Equal ("False", PlayerPrefs.GetString ("Music On"));
-		Assert.Equal (0, PlayerPrefs.GetInt ("Music"));
-		Assert.Equal (0, PlayerPrefs.GetInt ("my_music"));
-		Assert.True (Drew ("Menu 9"));
-		Assert.True (Host.Find ("MusicOff").activeSelf);
+		AssertMusic (false);
 	}
 
 	[Theory]

@@ -464,7 +464,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>Sends a message to a component's method of that name, private ones too.</summary>
-		public static void Send (Component c, string name, params object[] args) {
+		internal static void Send (Component c, string name, params object[] args) {
 			string key = c.GetType ().FullName + "." + name;
 			MethodInfo m;
 			if (!messages.TryGetValue (key, out m))

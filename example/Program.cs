@@ -96,10 +96,8 @@ namespace Example {
 
 		/// <summary>The scene's collider with this tag, made when it has none yet.</summary>
 		static Collider Collider (string tag) {
-			GameObject o = Host.Objects.FirstOrDefault (g => g.tag == tag && g.GetComponent<Collider> () != null);
-			if (o == null)
-				o = new GameObject (tag) { tag = tag };
-			return o.GetComponent<Collider> () ?? o.AddComponent<Collider> ();
+			return Host.Objects.Select (g => g.GetComponent<Collider> ()).FirstOrDefault (c => c != null && c.tag == tag)
+				?? new GameObject (tag) { tag = tag }.AddComponent<Collider> ();
 		}
 
 		static void Inspect (GameObject o) {

@@ -64,8 +64,8 @@ public class RaceTests : Play {
 
 	[Fact]
 	public void CrashSoundPlaysOnlyWhileSoundIsOn () {
-		Run ("enter Player Destroy");
-		Assert.Contains ("sound: crash", reports);
+		Run ("enter Player Destroy", "wait 0.1");
+		Assert.Single (reports, r => r == "sound: crash");
 		Run ("click 450 350");
 		PlayerPrefs.SetString ("Sound Status", "False");
 		reports.Clear ();
@@ -86,6 +86,7 @@ public class RaceTests : Play {
 	public void EnemyFirstLosesAndTheLossDoesNotCarryIntoTheRestartedLevel () {
 		Run ("enter Enemy Finishline2nd", "wait 0.1");
 		Assert.Equal (1, PlayerPrefs.GetInt ("Loser"));
+		Assert.Single (reports, r => r == "sound: enemy finish");
 		Assert.True (Drew ("HUD 10"));
 		Run ("click 450 350", "wait 0.1");
 		Assert.Equal ("Level 1", Scene);

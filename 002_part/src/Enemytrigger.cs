@@ -32,10 +32,10 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
             switch (a)
             {
                 case "Finishline2nd":
-                UnityEngine.PlayerPrefs.SetInt("Loser", 1);
                 // Eğer ses seçeneği True ise, çarpınca ses çalıyor.
-                if (UnityEngine.PlayerPrefs.GetString("Sound Status") == "True")
+                if (UnityEngine.PlayerPrefs.GetString("Sound Status") == "True" && UnityEngine.PlayerPrefs.GetInt("Loser") == 0)
                     this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Pickup_sound, (float)5);
+                UnityEngine.PlayerPrefs.SetInt("Loser", 1);
 
 
                 break;

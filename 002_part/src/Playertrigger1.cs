@@ -31,10 +31,9 @@ public class Playertrigger1 : MonoBehaviour {
 		if (inTrigger && @object != null) {
 			string  tempVar = @object.tag;
 			if (tempVar == "Destroy") {
-                PlayerPrefs.SetInt("Colliding", 1);
-
-				if (PlayerPrefs.GetString ("Sound Status") == "True")
+				if (PlayerPrefs.GetString ("Sound Status") == "True" && PlayerPrefs.GetInt ("Colliding") == 0)
 					GetComponent<AudioSource>().PlayOneShot(crash_sound, 5);
+                PlayerPrefs.SetInt("Colliding", 1);
 
 
 			}

@@ -10,7 +10,7 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
 
     private bool inTrigger = false;
 
-    private UnityEngine.Transform _object = null;
+    private UnityEngine.Transform objectInTrigger = null;
 
     public Enemytrigger() {
     }
@@ -25,16 +25,14 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
     {
         // Exit clears only the flag; the last transform is kept but ignored until something enters
         // again.
-        if (this.inTrigger && this._object != null)
+        if (this.inTrigger && this.objectInTrigger != null)
         {
-            string a = this._object.tag;
-
-            switch (a)
+            switch (this.objectInTrigger.tag)
             {
                 case "Finishline2nd":
                 // Eğer ses seçeneği True ise, çarpınca ses çalıyor.
                 if (UnityEngine.PlayerPrefs.GetString("Sound Status") == "True" && UnityEngine.PlayerPrefs.GetInt("Loser") == 0)
-                    this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Pickup_sound, (float)5);
+                    this.GetComponent<UnityEngine.AudioSource>().PlayOneShot(this.Pickup_sound, 5);
                 UnityEngine.PlayerPrefs.SetInt("Loser", 1);
 
 
@@ -46,7 +44,7 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
     public void OnTriggerEnter(UnityEngine.Collider other)
     {
         this.inTrigger = true;
-        this._object = other.transform;
+        this.objectInTrigger = other.transform;
     }
 
     public void OnTriggerExit(UnityEngine.Collider other)

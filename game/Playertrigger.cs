@@ -4,12 +4,12 @@ using UnityEngine;
 public class Playertrigger : MonoBehaviour {
 
 	public AudioClip Pickup_sound;
-	public static object  keyPick_bool ;
-	public static object  keyPick_bool2 ;
-	public static object  keyPick_bool1 ;
-	public static object  Bomb_bool ;
+	public static bool  keyPick_bool ;
+	public static bool  keyPick_bool2 ;
+	public static bool  keyPick_bool1 ;
+	public static bool  Bomb_bool ;
 	bool  inTrigger ;
-	Transform  @object ;
+	Transform  objectInTrigger ;
 	
 
 
@@ -26,9 +26,8 @@ public class Playertrigger : MonoBehaviour {
 
 	public void Update()
 	{
-		if (inTrigger && @object != null) {
-			string  tempVar = @object.tag;
-			if (tempVar == "Collide_ME") {
+		if (inTrigger && objectInTrigger != null) {
+			if (objectInTrigger.tag == "Collide_ME") {
 			
 				PlayerPrefs.SetInt("Colliding",1);
 
@@ -40,7 +39,7 @@ public class Playertrigger : MonoBehaviour {
 	public virtual void  OnTriggerEnter ( Collider other  )
 	{
 		inTrigger = true;
-		@object = other.transform;
+		objectInTrigger = other.transform;
 	}
 
 	public virtual void  OnTriggerExit ( Collider other  )

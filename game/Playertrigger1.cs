@@ -5,12 +5,12 @@ public class Playertrigger1 : MonoBehaviour {
 
 	public AudioClip Pickup_sound;
 	public AudioClip crash_sound;
-	public static object  keyPick_bool ;
-	public static object  keyPick_bool2 ;
-	public static object  keyPick_bool1 ;
-	public static object  Bomb_bool ;
+	public static bool  keyPick_bool ;
+	public static bool  keyPick_bool2 ;
+	public static bool  keyPick_bool1 ;
+	public static bool  Bomb_bool ;
 	bool  inTrigger ;
-	Transform  @object ;
+	Transform  objectInTrigger ;
 
 
 
@@ -28,21 +28,21 @@ public class Playertrigger1 : MonoBehaviour {
 	
 	public void Update()
 	{
-		if (inTrigger && @object != null) {
-			string  tempVar = @object.tag;
-			if (tempVar == "Destroy") {
+		if (inTrigger && objectInTrigger != null) {
+			string  otherTag = objectInTrigger.tag;
+			if (otherTag == "Destroy") {
 				if (PlayerPrefs.GetString ("Sound Status") == "True" && PlayerPrefs.GetInt ("Colliding") == 0)
 					GetComponent<AudioSource>().PlayOneShot(crash_sound, 5);
                 PlayerPrefs.SetInt("Colliding", 1);
 
 
 			}
-			else if (tempVar == "bigcoin") {
+			else if (otherTag == "bigcoin") {
 			
 				PlayerPrefs.SetInt("Colliding",1);
 				
 			}
-				else if(tempVar == "Finishline"){
+				else if(otherTag == "Finishline"){
 				
 					PlayerPrefs.SetInt("Winner",1);
 					
@@ -55,7 +55,7 @@ public class Playertrigger1 : MonoBehaviour {
 	public virtual void  OnTriggerEnter ( Collider other  )
 	{
 		inTrigger = true;
-		@object = other.transform;
+		objectInTrigger = other.transform;
 	}
 
 	public virtual void  OnTriggerExit ( Collider other  )

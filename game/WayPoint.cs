@@ -49,12 +49,12 @@ public class WayPoint : UnityEngine.MonoBehaviour
     public void OnDrawGizmos()
     {
         // An alpha of 0.01 makes the marker cube almost invisible.
-        UnityEngine.Gizmos.color = new UnityEngine.Color((float)1, (float)0, (float)0, 0.01f);
-        UnityEngine.Gizmos.DrawCube(this.transform.position, new UnityEngine.Vector3((float)1, (float)1, (float)1));
+        UnityEngine.Gizmos.color = new UnityEngine.Color(1, 0, 0, 0.01f);
+        UnityEngine.Gizmos.DrawCube(this.transform.position, UnityEngine.Vector3.one);
 
         if (this.next)
         {
-            UnityEngine.Gizmos.color = new UnityEngine.Color((float)1, (float)0, (float)0, (float)1);
+            UnityEngine.Gizmos.color = UnityEngine.Color.red;
             UnityEngine.Gizmos.DrawLine(this.transform.position, this.next.transform.position);
         }
     }

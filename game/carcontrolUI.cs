@@ -162,7 +162,7 @@ public class carcontrolUI : MonoBehaviour {
                 isInMyTimer = true;
                 minutes = (int)(myTimer / 60);
                 seconds = (int)(myTimer % 60);
-                fraction = (int)((float)myTimer * 100 % 100);
+                fraction = (int)(myTimer * 100 % 100);
             }
 
             if (myTimer <= 0)

@@ -173,6 +173,10 @@ namespace UnityEngine {
 			get { return new Vector3 (0, 1, 0); }
 		}
 
+		public static Vector3 one {
+			get { return new Vector3 (1, 1, 1); }
+		}
+
 		public static float Dot (Vector3 a, Vector3 b) {
 			return a.x * b.x + a.y * b.y + a.z * b.z;
 		}
@@ -198,6 +202,10 @@ namespace UnityEngine {
 
 		public static Color yellow {
 			get { return new Color (1, 0.92f, 0.016f, 1); }
+		}
+
+		public static Color red {
+			get { return new Color (1, 0, 0, 1); }
 		}
 
 		public override string ToString () {

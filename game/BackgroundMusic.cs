@@ -15,7 +15,6 @@ public class BackgroundMusic : MonoBehaviour
 
 	void Update ()
 	{
-		string musicStatus = PlayerPrefs.GetString ("Music On");
 		if (PlayerPrefs.GetInt ("Music") == 0) {
 						musicOff.SetActive (true);
 		}

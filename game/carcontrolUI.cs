@@ -147,8 +147,7 @@ public class carcontrolUI : MonoBehaviour {
 
     public void mytime()
     {
-        bool bool22 = true;
-        if (startnow == bool22)
+        if (startnow)
         {
 
             if (!isPause)
@@ -630,7 +629,6 @@ public class carcontrolUI : MonoBehaviour {
 
 	public void OnGUI()
 	{
-		bool bool22 = true;
 		GUI.skin = guiSkin;			
 		GUI.depth = guiDepth;
 
@@ -739,7 +737,7 @@ public class carcontrolUI : MonoBehaviour {
 		}
 		if (PlayerPrefs.GetInt ("MissionComplete_E") == 1) 
 		{
-			if(levelclr_Ad == bool22){
+			if(levelclr_Ad){
 				PlayerPrefs.SetInt("AD_Med_unity", 1);
 				PlayerPrefs.SetInt("AD_Med", 1);
 				levelclr_Ad = false;

@@ -13,8 +13,8 @@ public class MyTouch : MonoBehaviour {
 	/// once when the component is created, so they do not follow later changes to the screen size.
 	/// </summary>
 	Rect btnForwardRect = new Rect (Screen.width * 0.86f, Screen.height * 0.78f, Screen.width * 0.12f, Screen.height * 0.15f);
-	Rect breakBtnRect =  new Rect (Screen.width * 0.7f, Screen.height * 0.78f, Screen.width * 0.12f, Screen.height * 0.15f);
-	Rect handbreak = new Rect (Screen.width * 0.85f, Screen.height * 0.5f, Screen.width * 0.12f, Screen.height * 0.15f);
+	Rect brakeBtnRect =  new Rect (Screen.width * 0.7f, Screen.height * 0.78f, Screen.width * 0.12f, Screen.height * 0.15f);
+	Rect handbrakeRect = new Rect (Screen.width * 0.85f, Screen.height * 0.5f, Screen.width * 0.12f, Screen.height * 0.15f);
 	public bool allGUI = true;
 
 	public GUISkin NewGUI;
@@ -41,10 +41,10 @@ public class MyTouch : MonoBehaviour {
 				// The forward and reverse regions do not overlap, so one touch sets only one of
 				// them. With several fingers down, the touch with the higher index sets the
 				// throttle.
-				if (breakBtnRect.Contains (pos)) {
+				if (brakeBtnRect.Contains (pos)) {
 					target.throttleInput = -1f;
 				}
-				if (handbreak.Contains (pos)) {
+				if (handbrakeRect.Contains (pos)) {
 					target.brakeInput = 1f;
 				}
 						}

@@ -12,9 +12,6 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
 
     private UnityEngine.Transform objectInTrigger = null;
 
-    public Enemytrigger() {
-    }
-
     public void Start()
     {
         //Mevcut Score'u sileriz, şimdiki zaman her Start çağrıldığında skoru sıfırlasın.
@@ -50,10 +47,5 @@ public class Enemytrigger : UnityEngine.MonoBehaviour
     public void OnTriggerExit(UnityEngine.Collider other)
     {
         this.inTrigger = false;
-    }
-
-    public void Main ()
-    {
-
     }
 }

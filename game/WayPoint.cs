@@ -14,9 +14,6 @@ public class WayPoint : UnityEngine.MonoBehaviour
 
     public bool isStart = false;
 
-    public WayPoint() {
-    }
-
     //This function is to switch between moving straight to next waypoint and getting a bit closer to next before switching to next waypoint. 
     // Distance is in meters.
     public UnityEngine.Vector3 CalculateTargetPosition(UnityEngine.Vector3 position)
@@ -57,10 +54,5 @@ public class WayPoint : UnityEngine.MonoBehaviour
             UnityEngine.Gizmos.color = UnityEngine.Color.red;
             UnityEngine.Gizmos.DrawLine(this.transform.position, this.next.transform.position);
         }
-    }
-
-    public void Main ()
-    {
-
     }
 }
